@@ -33,6 +33,28 @@ namespace CLTS
 			put.OHC_DOWN_OP_DT = DateTimeToString();
 		}
 
+		public void PickTcEdit(bool bAutoFlag)
+		{
+			pick.strHeader = Common.strSndHeader2;
+			pick.strRiseDate = DateToString();
+			pick.strRiseTime = TimeToString();
+			pick.strSystem = "I";
+			pick.EQP_CD = strCraneNo;
+			pick.HNDL_MODE = Common.strMode;
+			pick.OP_TP = "2";
+			pick.SCHE_CD = jisi.strSCHE_CD;
+			pick.CR_OP_INDI_ID = jisi.strCR_OP_INDI_ID;
+			pick.UP_LOAD_LOC = jisi.strUP_LOAD_LOC;
+			pick.UP_DAN = "";
+			pick.UP_CVRING_ALW = Common.intDX.ToString();
+			pick.UP_CSW_ALW = Common.intDY.ToString();
+			pick.UP_HEIT = String.Format( "{0:0000#}", Common.intDZ );
+			pick.UP_HEIT = pick.UP_HEIT.Substring(pick.UP_HEIT.Length-5,5);
+			pick.OHC_UP_LOC_MOVE_ST_DT = OHC_DOWN_LOC_MOVE_ST_DT;
+			pick.OHC_UP_LOC_MOVE_ED_DT = OHC_DOWN_LOC_MOVE_ED_DT;
+			pick.OHC_UP_OP_DT = DateTimeToString();
+		}
+
 		public void JisiTcEdit(int btnNum)
 		{
 			request.strHeader = Common.strSndHeader3;

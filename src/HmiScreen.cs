@@ -229,8 +229,8 @@ namespace CLTS
         ImpactCrane iCr2 = new ImpactCrane();
 
         // Local용 모니터링 화면 (Master / Slave용)
-        CraneDisp crDisp = new CraneDisp();
-        LocationDisp targetCr = new LocationDisp();
+        CraneDisp crDisp;
+        LocationDisp targetCr;
 
         protected override void Dispose(bool disposing)
         {

@@ -1,0 +1,78 @@
+-- CSLAB schema: the plant DB tables CLTS reads at start-up (InitInfo.Req_InitInfo),
+-- with only the columns its queries use.
+CREATE SCHEMA IF NOT EXISTS CSLAB;
+
+-- 크레인 PC별 초기정보 (CR_IP = 크레인 PC 주소)
+CREATE TABLE IF NOT EXISTS CSLAB.TB_CLTS (
+    CR_IP              VARCHAR(15) NOT NULL,
+    CR_ID              VARCHAR(10),
+    CR_NAME            VARCHAR(6),
+    L2_IP              VARCHAR(15),
+    L2_PORT            VARCHAR(5) DEFAULT '0',
+    GW_TYPE            VARCHAR(10),
+    GW_NAME            VARCHAR(20),
+    GW_IP              VARCHAR(15),
+    GW_DX_PORT         VARCHAR(5) DEFAULT '0',
+    GW_DY1_PORT        VARCHAR(5) DEFAULT '0',
+    GW_DY2_PORT        VARCHAR(5) DEFAULT '0',
+    GW_DZ1_PORT        VARCHAR(5) DEFAULT '0',
+    GW_DZ2_PORT        VARCHAR(5) DEFAULT '0',
+    GW_DIO_PORT        VARCHAR(5) DEFAULT '0',
+    GW_HEIGHT_NUM      VARCHAR(2),
+    GW_HEIGHT_PLC      VARCHAR(1),
+    GW_HEIGHT_PLC_IP   VARCHAR(15),
+    GW_HEIGHT_PLC_PORT VARCHAR(5) DEFAULT '0',
+    GW_DX_TYPE         VARCHAR(10),
+    GW_DY1_TYPE        VARCHAR(10),
+    GW_DY2_TYPE        VARCHAR(10),
+    GW_GRAB_NUM        VARCHAR(2),
+    ALARM_SOUND        VARCHAR(1),
+    AUTO_DOWN          VARCHAR(1),
+    EMER_STOP          VARCHAR(1),
+    VER_CHEK           VARCHAR(10),
+    GW_PLC_CD_IP       VARCHAR(15),
+    GW_PLC_CD_PORT     VARCHAR(5) DEFAULT '0'
+);
+
+-- 설비 정보 (크레인, 인터락 설비)
+CREATE TABLE IF NOT EXISTS CSLAB.TB_EQP_INFO (
+    EQP_CD              VARCHAR(6) NOT NULL,
+    PROB_STATUS         VARCHAR(1),
+    HNDL_MODE           VARCHAR(1),
+    CRN_CVRING_INDEC_TP VARCHAR(1),
+    CRN_CSW_INDEC_TP    VARCHAR(1),
+    CVRING_REVISE       VARCHAR(6) DEFAULT '0',
+    CSW_REVISE          VARCHAR(6) DEFAULT '0',
+    HEIT_REVISE         VARCHAR(6) DEFAULT '0',
+    CRN_OP_DIR          VARCHAR(1),
+    TC_CURR_LOC         VARCHAR(1),
+    IL_STATUS           VARCHAR(1),
+    DATA_END_F          VARCHAR(1) DEFAULT 'N'
+);
+
+-- 크레인별 인터락 설비
+CREATE TABLE IF NOT EXISTS CSLAB.TB_OHC_INIT_INFO (
+    OHC_EQP_CD         VARCHAR(6) NOT NULL,
+    IL_EQP_CD          VARCHAR(6) NOT NULL,
+    IL_SIDE            VARCHAR(1),
+    CROSS_CRD_START    VARCHAR(6),
+    CROSS_CRD_END      VARCHAR(6),
+    CROSS_CRD_OFFSET   VARCHAR(6),
+    FORWARD_CRD_START  VARCHAR(6),
+    FORWARD_CRD_END    VARCHAR(6),
+    FORWARD_CRD_OFFSET VARCHAR(6),
+    DATA_END_F         VARCHAR(1) DEFAULT 'N'
+);
+
+-- 크레인별 비상정지 대차
+CREATE TABLE IF NOT EXISTS CSLAB.TB_EMG_TR_INFO (
+    OHC_EQP_CD VARCHAR(6) NOT NULL,
+    TR_EQP_CD  VARCHAR(6) NOT NULL
+);
+
+-- BAY 정보 (최대 좌표)
+CREATE TABLE IF NOT EXISTS CSLAB.TB_BAY_INFO (
+    BAY_GP          VARCHAR(1) NOT NULL,
+    MAX_CROSS_CRD   VARCHAR(6),
+    MAX_FORWARD_CRD VARCHAR(6)
+);

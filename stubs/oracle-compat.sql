@@ -1,0 +1,11 @@
+-- Stand-in: the Oracle functions the given SQL uses, for PostgreSQL (see stubs/OracleClient/).
+CREATE OR REPLACE FUNCTION DECODE(expr TEXT, search TEXT, result TEXT, dflt TEXT) RETURNS TEXT
+    AS $$ SELECT CASE WHEN expr IS NOT DISTINCT FROM search THEN result ELSE dflt END $$
+    LANGUAGE SQL IMMUTABLE;
+
+CREATE OR REPLACE FUNCTION NVL(expr TEXT, dflt TEXT) RETURNS TEXT
+    AS $$ SELECT COALESCE(expr, dflt) $$
+    LANGUAGE SQL IMMUTABLE;
+
+-- "Select TO_CHAR(SYSDATE, ...) from DUAL": SYSDATE is read as DUAL's column.
+CREATE OR REPLACE VIEW DUAL AS SELECT 'X'::VARCHAR(1) AS DUMMY, LOCALTIMESTAMP(0) AS SYSDATE;

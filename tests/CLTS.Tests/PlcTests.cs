@@ -1,0 +1,49 @@
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace CLTS.Tests
+{
+    // J9, J10: the PLC links' frames reach the screen's state.
+    public class PlcTests
+    {
+        [Fact]
+        public void SbPlcFrameInTwoReads_SetsTongModeAndKey()
+        {
+            HmiScreen s = Helper.Screen();
+            TcpListener listener = Helper.Listen();
+            new PlcPort().Start("127.0.0.1", Helper.Port(listener));
+            using (Socket plc = listener.AcceptSocket())
+            {
+                string frame = "YHRTC01S1".PadRight(36, '0');
+                Helper.Write(plc, frame.Substring(0, 30));
+                Thread.Sleep(200);
+                Helper.Write(plc, frame.Substring(30));
+                Helper.Wait(() => Common.strTongMode == "S");
+                Assert.Equal("1", Common.strTongKey);
+                Assert.Contains("S", Helper.Find(s, "lblTongMode_State").Text);
+            }
+            listener.Stop();
+        }
+
+        [Fact]
+        public void CollisionPlcFrame_SetsFlagsAndStateText()
+        {
+            HmiScreen s = Helper.Screen();
+            TcpListener listener = Helper.Listen();
+            Common.strPlcCDPlace = "정상구간";
+            Common.strPlcCD2 = "0";
+            new PlcCollisionDetection().Start("127.0.0.1", Helper.Port(listener));
+            using (Socket plc = listener.AcceptSocket())
+            {
+                Helper.Write(plc, "YHRCD0010001".PadRight(24, '0'));
+                Helper.Wait(() => Common.strPlcCD2 == "1");
+                Assert.Equal("0", Common.strPlcCD0);
+                Assert.Equal("1", Common.strPlcCD6);
+                Assert.Equal("충돌방지Off 정상구간 R감속설정", Common.strPlcCDLog);
+                Assert.Equal(Common.strPlcCDLog, Helper.Find(s, "btnPLCCDState").Text);
+            }
+            listener.Stop();
+        }
+    }
+}
