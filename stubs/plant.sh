@@ -13,6 +13,7 @@ ns=crane
 pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 pgdata=/var/tmp/clts-plant/pgdata
 in_ns() { ip netns exec "$ns" "$@"; }
+export PGOPTIONS="-c client_min_messages=warning"
 
 if ! ip netns list | grep -qw "$ns"; then
     ip netns add "$ns"
