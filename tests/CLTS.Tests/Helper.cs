@@ -48,12 +48,17 @@ namespace CLTS.Tests
             return form.Controls.Find(name, true)[0];
         }
 
-        // A yard-server frame file's first frame, without STX/ETX, as TcpPort hands it on.
-        public static string ServerFrame(string file)
+        public static string RepoDir()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir);
-            foreach (string line in File.ReadAllLines(Path.Combine(dir, "stubs", "Peer", "frames", file), Encoding.UTF8))
+            return dir;
+        }
+
+        // A yard-server frame file's first frame, without STX/ETX, as TcpPort hands it on.
+        public static string ServerFrame(string file)
+        {
+            foreach (string line in File.ReadAllLines(Path.Combine(RepoDir(), "stubs", "Peer", "frames", file), Encoding.UTF8))
                 if (!line.StartsWith("#")) return line.Replace("\\x02", "").Replace("\\x03", "");
             throw new InvalidOperationException(file);
         }

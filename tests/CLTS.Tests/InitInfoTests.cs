@@ -26,6 +26,31 @@ namespace CLTS.Tests
         }
 
         [Fact]
+        public void ProgramStartedWithAES_OpensTheScreenWhichStartsItsPorts()
+        {
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 6001);
+            listener.Start();
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "CLTS.exe AES")
+            {
+                WorkingDirectory = System.IO.Path.Combine(Helper.RepoDir(), "src", "bin", "Debug", "net48"),
+                UseShellExecute = false
+            };
+            using (var clts = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    Assert.True(listener.Server.Poll(20000000, SelectMode.SelectRead));
+                    Assert.False(clts.HasExited);
+                }
+                finally
+                {
+                    clts.Kill();
+                    listener.Stop();
+                }
+            }
+        }
+
+        [Fact]
         public void Load_AppliesTheSettingsAndStartsTheDxPort()
         {
             var listener = new TcpListener(System.Net.IPAddress.Loopback, 6001);
