@@ -104,6 +104,7 @@ namespace CLTS
 			if (initIn.Req_InitInfo(strDbIp))
 			{
 				strCraneNo = initIn.CR_NAME;
+				btnINIT_INFO.BackColor = Color.LawnGreen;
 				Common.strCraneNo = initIn.CR_NAME;
 				Common.strCraneName = initIn.CR_NAME;
 				lblTitle.Text = initIn.CR_NAME + " CLTS";

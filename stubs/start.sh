@@ -17,7 +17,7 @@ run() {
     $peer 6000 <&3 2>&1 | tee "$logs/peer-l2.log" &
     cd "$top/src/bin/Debug/net48"
     if [ -n "${DISPLAY:-}" ]; then MONO_IOMAP=all mono CLTS.exe AES
-    else MONO_IOMAP=all xvfb-run -a -s "-screen 0 1300x1100x24" mono CLTS.exe AES; fi
+    else MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1400x24" mono CLTS.exe AES; fi
     kill $(jobs -p) 2>/dev/null || true
 }
 export -f run; export peer frames logs top

@@ -62,6 +62,7 @@ namespace CLTS.Tests
                 Assert.True(listener.Pending() || listener.Server.Poll(5000000, SelectMode.SelectRead));
                 listener.AcceptSocket().Close();
                 Assert.Equal("CA0101 CLTS", Helper.Find(screen, "lblTitle").Text);
+                Assert.Equal(System.Drawing.Color.LawnGreen, Helper.Find(screen, "btnINIT_INFO").BackColor);
                 Assert.Equal(34210, Common.intMaxDX);
                 Assert.True(Common.bDzOnOff);
             }
