@@ -71,6 +71,12 @@ namespace CLTS.Tests
                 screen.Close();
                 screen.Dispose();
                 listener.Stop();
+                // Its ports retry for ever and would clear Common.bTcpStat and bDzStat under later tests.
+                foreach (string name in new[] { "dxPort", "dyPort", "dzPort", "plcPort", "plcCDPort", "tcpPort" })
+                {
+                    object port = Helper.Field<object>(screen, name);
+                    port.GetType().GetMethod("Stop").Invoke(port, null);
+                }
             }
         }
     }

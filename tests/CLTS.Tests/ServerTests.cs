@@ -8,6 +8,8 @@ namespace CLTS.Tests
     // J5, J6: the yard server link and its telegrams on the screen.
     public class ServerTests
     {
+        static Socket held;
+
         static void Recv(string file)
         {
             EventTrans.OnTransTcpHmi(new TransEventArgs { TransMsg = Helper.ServerFrame(file) });
@@ -23,25 +25,23 @@ namespace CLTS.Tests
             EventTrans.transTcpHmi += h;
             var tcp = new TcpPort();
             tcp.Start("127.0.0.1", Helper.Port(listener));
-            using (Socket l2 = listener.AcceptSocket())
-            {
-                Helper.Wait(() => Common.bTcpStat);
-                EventTrans.OnTransHmiTcp(new TransEventArgs { TransMsg = "YHSCR07TEST" });
-                var buf = new byte[64];
-                int n = l2.Receive(buf);
-                Assert.Equal("\u0002YHSCR07TEST\u0003", Encoding.Default.GetString(buf, 0, n));
+            Socket l2 = listener.AcceptSocket();
+            Helper.Wait(() => Common.bTcpStat);
+            EventTrans.OnTransHmiTcp(new TransEventArgs { TransMsg = "YHSCR07TEST" });
+            var buf = new byte[64];
+            int n = l2.Receive(buf);
+            Assert.Equal("\u0002YHSCR07TEST\u0003", Encoding.Default.GetString(buf, 0, n));
 
-                string alarm = Helper.ServerFrame("server-alarm.txt");
-                Helper.Write(l2, "\u0002" + alarm.Substring(0, 30));
-                Thread.Sleep(200);
-                Helper.Write(l2, alarm.Substring(30) + "\u0003");
-                Helper.Wait(() => got.Count > 0);
-                Assert.Equal(new[] { alarm }, got);
-            }
+            string alarm = Helper.ServerFrame("server-alarm.txt");
+            Helper.Write(l2, "\u0002" + alarm.Substring(0, 30));
+            Thread.Sleep(200);
+            Helper.Write(l2, alarm.Substring(30) + "\u0003");
+            Helper.Wait(() => got.Count > 0);
+            Assert.Equal(new[] { alarm }, got);
             EventTrans.transTcpHmi -= h;
-            tcp.Stop();
-            listener.Stop();
-            Helper.Wait(() => !Common.bTcpStat);
+            // The link stays up: a closed one would leave the port reconnecting and clearing
+            // Common.bTcpStat under the later tests.
+            held = l2;
         }
 
         [Fact]
