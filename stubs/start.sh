@@ -8,11 +8,11 @@ frames=$top/stubs/Peer/frames
 logs=/var/tmp/clts-plant
 mkdir -p "$logs"
 run() {
-    $peer 6001 "$frames/dx.txt" 1000 > "$logs/peer-dx.log" 2>&1 &
-    $peer 6002 "$frames/dy.txt" 1000 > "$logs/peer-dy.log" 2>&1 &
-    $peer 6003 "$frames/dz.txt" 1000 > "$logs/peer-dz.log" 2>&1 &
-    $peer 6004 "$frames/sb-plc.txt" 3000 > "$logs/peer-sb.log" 2>&1 &
-    $peer 6005 "$frames/cd-plc.txt" 3000 > "$logs/peer-cd.log" 2>&1 &
+    $peer 6001 "$frames/dx.txt" 1000 < /dev/null > "$logs/peer-dx.log" 2>&1 &
+    $peer 6002 "$frames/dy.txt" 1000 < /dev/null > "$logs/peer-dy.log" 2>&1 &
+    $peer 6003 "$frames/dz.txt" 1000 < /dev/null > "$logs/peer-dz.log" 2>&1 &
+    $peer 6004 "$frames/sb-plc.txt" 3000 < /dev/null > "$logs/peer-sb.log" 2>&1 &
+    $peer 6005 "$frames/cd-plc.txt" 3000 < /dev/null > "$logs/peer-cd.log" 2>&1 &
     exec 3<&0
     $peer 6000 <&3 2>&1 | tee "$logs/peer-l2.log" &
     cd "$top/src/bin/Debug/net48"
