@@ -88,10 +88,9 @@ namespace CLTS
             }
             else
             {
-                // Both arguments are divided by the panel width in integer math, e.g. width 800: X
-                // 6000 gives (10000 - 6000) / 800 = 5 of 20000 / 800 = 25, a fifth of the width; a
-                // panel wider than 20000 makes the maximum 0.
-                intXPoint = GetXLocation(Common.strCabinDir, this.intScreenXMax, (10000 - intCurX) / this.intScreenXMax, 20000 / this.intScreenXMax);
+                // The gap to the target, -10000..10000, spans the width, e.g. gap 6000 gives
+                // (10000 - 6000) of 20000, a fifth of the width.
+                intXPoint = GetXLocation(Common.strCabinDir, this.intScreenXMax, 10000 - intCurX, 20000);
                 this.lblCrHor.Size = new System.Drawing.Size(panel.Width, 5);
                 this.lblCrVer.Size = new System.Drawing.Size(5, panel.Height);
             }

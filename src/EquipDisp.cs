@@ -79,7 +79,11 @@ namespace CLTS
                     intYPoint = intYStartPoint + intYPoint;
                 }
             }
-            catch { }
+            catch (Exception e)
+            {
+                string strLogMsg = "GetYLocation()메서드 Exception Message[" + e.Message.ToString() + "] " ;
+                log.LogErrorWrite(TASK, strLogMsg);
+            }
 
             return intYPoint;
         }

@@ -24,7 +24,7 @@ namespace CLTS
             {
                 // A handler that throws stops the rest of the invocation list and passes the
                 // exception to whoever raised the event.
-                transTcpHmi(args);
+                transTcpHmi?.Invoke(args);
             }
         }
         /// <summary>
@@ -53,7 +53,7 @@ namespace CLTS
         {
             if (transPlcHmi != null)
             {
-                transPlcHmi(args);
+                transPlcHmi?.Invoke(args);
             }
         }
 
@@ -79,7 +79,7 @@ namespace CLTS
         {
             if (transPlcCDHmi != null)
             {
-                transPlcCDHmi(args);
+                transPlcCDHmi?.Invoke(args);
             }
         }
 

@@ -679,6 +679,8 @@ namespace CLTS
                 }
                 else if (Common.strJobState == "R?")
                 {
+                    Common.m_bApproach = false;
+
                     lbl_CRANE_LOCATION_GAP_DX.Text = String.Format("{0: #0.#0}", Convert.ToDouble(jisi.intUP_CVRING_ALW - Common.intDX) / 1000.0);
                     lbl_CRANE_LOCATION_GAP_DY.Text = String.Format("{0: #0.#0}", Convert.ToDouble(jisi.intUP_CSW_ALW - Common.intDY) / 1000.0);
                     lbl_CRANE_LOCATION_GAP_DZ.Text = String.Format("{0: #0.#0}", Convert.ToDouble(jisi.intUP_HEIT - Common.intDZ) / 1000.0);

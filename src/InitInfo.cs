@@ -265,6 +265,10 @@ namespace CLTS
                 System.Windows.Forms.MessageBox.Show("서버 db 접속 실패");
                 System.Windows.Forms.MessageBox.Show(strErrMsg);
             }
+            finally
+            {
+                cn_inf.Close();
+            }
 
             return state;
         }

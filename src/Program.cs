@@ -27,8 +27,8 @@ namespace CLTS
 
 
             bool bCreatedMutex;
-            // The named mutex "CLTS" is held only long enough to learn whether it was newly
-            // created.
+            // The named mutex "CLTS" tells whether another copy holds the name; its handle stays
+            // open until Application.Run returns.
             Mutex m = new Mutex(true, "CLTS", out bCreatedMutex);
             if (bCreatedMutex == true)
             {
@@ -36,6 +36,7 @@ namespace CLTS
                 // open, so a second copy still sees bCreatedMutex false.
                 m.ReleaseMutex();
                 Application.Run(new HmiScreen());
+                GC.KeepAlive(m);
             }
             else
             {

@@ -27,6 +27,12 @@ namespace CLTS.Tests
             Assert.Equal(Color.White, Helper.Find(s, "lbl_CRANE_LOCATION_TARGET_DY").BackColor);
             Assert.Equal(Color.LightGreen, Helper.Find(s, "lbl_CRANE_LOCATION_TARGET_DZ").BackColor);
             Assert.True(Common.m_bApproach);
+
+            string next = Helper.ServerFrame("server-pick-job.txt");
+            EventTrans.OnTransTcpHmi(new TransEventArgs { TransMsg = next.Substring(0, 76) + "R" + next.Substring(77) });
+            s.NivigatorDisp();
+            Assert.Equal("R?", Common.strJobState);
+            Assert.False(Common.m_bApproach);
         }
 
         [Fact]
@@ -94,6 +100,10 @@ namespace CLTS.Tests
             Assert.Equal(420, panel.Controls["lblCrVer"].Left);
             Assert.Equal(200, panel.Controls["lblCrHor"].Top);
             Assert.Equal(new Point(390, 185), panel.Controls["lblPickCoil"].Location);
+
+            Common.m_bApproach = true;
+            crane.CraneMove(6000, 1500, true);
+            Assert.Equal(180, panel.Controls["lblCrVer"].Left);
         }
     }
 }
