@@ -25,6 +25,7 @@ namespace CLTS {
         /// <remarks>True : 스레드 수행간 False : 스레드 중지</remarks>
         private bool m_isRunning = false;
         private bool m_Connecting = false;
+        private bool m_isStopped = false;
 
         /// <remarks>TcpClient ref</remarks>
         public TcpClient m_Tcpc;
@@ -72,6 +73,7 @@ namespace CLTS {
 
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 m_Th = new System.Threading.Thread(new System.Threading.ThreadStart(SocketConn));
                 m_Th.IsBackground = true;
@@ -96,6 +98,7 @@ namespace CLTS {
         /// <returns>True/False</returns>
         public bool Stop()
         {
+            m_isStopped = true;
             //통신 Socket을 Close한다
             if(socket != null)
             socket.Close();
@@ -117,7 +120,8 @@ namespace CLTS {
 
             //Thread 수행 여부
             if (m_isRunning == false) return false;
-            else return true;
+            m_isRunning = false;
+            return true;
         }
         /// <summary>
         /// Dx 서버와 연결된 Socket을 Close 한다
@@ -128,7 +132,7 @@ namespace CLTS {
             try
             {
                 //소켓 클로즈
-                if (socket.Connected)
+                if (socket != null)
                     socket.Close();
 
                 if (m_Tcpc != null)
@@ -171,9 +175,9 @@ namespace CLTS {
 
             m_Connecting = true;
 
-            // Retries once per second with no limit until the connect succeeds, then hands the
-            // socket to a new receive thread and ends.
-            while (true)
+            // Retries once per second until the connect succeeds or Stop is called, then hands
+            // the socket to a new receive thread and ends.
+            while (!m_isStopped)
             {
                 try
                 {
@@ -200,6 +204,7 @@ namespace CLTS {
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bDxStat = false;
+                    if (socket != null) socket.Close();
                     System.Threading.Thread.Sleep(1000);
                 }
             }
@@ -274,21 +279,21 @@ namespace CLTS {
                     // Removing every non-digit also removes the decimal point, so "0012.345m"
                     // becomes "0012345" and gives 12345.
                     strRcvMsg = Regex.Replace(strRcvMsg, @"\D", "");
-                    // Common.intDX is read by other threads; the raw value and its correction are
-                    // written under one lock so readers never see the uncorrected number.
+                    // Common.intDX is read by other threads; the reading is corrected first and
+                    // written once, so readers never see the uncorrected number.
                     lock (this)
                     {
-                        Common.intDX = Convert.ToInt32(strRcvMsg);
+                        int intRcvDX = Convert.ToInt32(strRcvMsg);
                         if (Common.strLaserXDir.Equals("-"))
                         {
                             // When the laser faces the other way the reading is mirrored against
                             // the full travel length and then offset. With intMaxDX 50000, a
                             // reading of 12000 and a correction of 30, the result is 38030.
-                            Common.intDX = Common.intMaxDX - Common.intDX;
-                            Common.intDX += Common.intLaserXRevision;    
+                            intRcvDX = Common.intMaxDX - intRcvDX;
+                            Common.intDX = intRcvDX + Common.intLaserXRevision;    
                         }
                         else
-                            Common.intDX += Common.intLaserXRevision;
+                            Common.intDX = intRcvDX + Common.intLaserXRevision;
                     }
                     // Resetting this counter marks that a valid frame has just arrived.
                     Common.intDxRcvCnt = 0;
@@ -316,10 +321,13 @@ namespace CLTS {
             }
             catch (Exception e)
             {
-                // Any other exception is only logged; no reconnect is started and the receive
-                // thread ends.
+                // Any other exception, such as an overlong line or a reading that does not
+                // convert, is logged and the link is closed and reconnected the same way.
                 strLogMsg = "Dx수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
+                SocketClose();
+                System.Threading.Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
         }
         /// <summary>
@@ -346,9 +354,9 @@ namespace CLTS {
                 //Data Dump 수행
                 //문자에서 숫자만 Parsing 한다                                
                 if (strRcvMsg.IndexOf("m") == -1)
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);
                 else
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);
 
                 strRcvMsg = Regex.Replace(strRcvMsg, @"\D", "");
                 lock (this)
@@ -362,6 +370,7 @@ namespace CLTS {
                 //Data Buffer로 Byte[]로 만든다
                 byte[] bytRcvByte = new byte[intReadSize];
                 bytRcvByte = System.Text.Encoding.Default.GetBytes(strRcvBuf);
+                intMsgSise = bytRcvByte.Length;
                 //해당 Data의 Size보다 적을 경우 더이상 수행하지 않는다
                 if (bytRcvByte.Length >= intMsgSise)
                 {

@@ -35,6 +35,7 @@ namespace CLTS
         Thread      m_Th       = null;          // Logic Thread
         bool        m_isRunning = false;
         bool        m_Connecting = false;        // Thread뛸때 사용
+        bool        m_isStopped = false;         // Stop 호출 여부
 
         NetworkStream   m_Stream    = null;
         string          m_ServerIP  = null;      // Server IP Address
@@ -77,6 +78,7 @@ namespace CLTS
 
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 m_Th = new Thread(new ThreadStart(this.SocketConn));
                 m_Th.IsBackground = true;
@@ -101,6 +103,7 @@ namespace CLTS
         // 
         public bool Stop()
         {
+            m_isStopped = true;
             if (null != socket) socket.Close();
 
             if (null != m_Stream)
@@ -121,9 +124,10 @@ namespace CLTS
                 m_Th = null;
             }
 
-            // Returns whether the port was running; Stop itself does not clear m_isRunning.
+            // Returns whether the port was running, and clears m_isRunning so Start can run again.
             if (false == m_isRunning) return false;
-            else return true;
+            m_isRunning = false;
+            return true;
 
         }
 
@@ -132,9 +136,8 @@ namespace CLTS
         {
             try
             {
-                // socket must be non-null here; a null socket throws and is caught below, which
-                // skips the state reset and alarm.
-                if (true == socket.Connected) socket.Close();
+                // A socket that a failure already marked as not connected is closed as well.
+                if (null != socket) socket.Close();
 
                 if (null != m_Tcpc)
                 {
@@ -179,9 +182,9 @@ namespace CLTS
             // 스레드에 의한 호출임.
             m_Connecting = true;
 
-            // Retries every second until connected; the loop has no exit other than success or a
+            // Retries every second until connected; the loop ends otherwise only on Stop or a
             // thread abort.
-            while (true)
+            while (false == m_isStopped)
             {
                 try
                 {
@@ -219,6 +222,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bDyStat = false;
+                    if (null != socket) socket.Close();
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -314,23 +318,22 @@ namespace CLTS
                     LogSend(strRcvMsg);
                     // 4.34.0 : 숫자만추출
                     strRcvMsg = Regex.Replace(strRcvMsg, @"\D", "");
-                    // The raw value and its mirrored or corrected form are written in separate
-                    // steps, so they are kept inside one lock; only readers that lock the same
-                    // instance avoid seeing the intermediate raw value.
+                    // The raw value is mirrored or corrected in a local and written once, so no
+                    // reader sees the intermediate raw value.
                     lock (this)
                     {
-                        Common.intDY = Convert.ToInt32(strRcvMsg);
+                        int intRcvDY = Convert.ToInt32(strRcvMsg);
 
                         // 25.01.07
                         if (Common.strLaserYDir.Equals("-"))
                         {
                             // MAX 에서 수신값을 뺀다.
-                            Common.intDY = Common.intMaxDY - Common.intDY;
+                            intRcvDY = Common.intMaxDY - intRcvDY;
                             // 보정치 반영
-                            Common.intDY += Common.intLaserYRevision;
+                            Common.intDY = intRcvDY + Common.intLaserYRevision;
                         }
                         else
-                            Common.intDY += Common.intLaserYRevision;
+                            Common.intDY = intRcvDY + Common.intLaserYRevision;
 
                     }
 
@@ -366,6 +369,9 @@ namespace CLTS
                 strLogMsg = "Dy수신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 HmiSend(strLogMsg);
+                SocketClose();
+                Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
 
         }
@@ -390,9 +396,9 @@ namespace CLTS
 
                 // 4.28.0 : 정상 수신된 수신값을 7(sizeof(fstart)자르기.
                 if (-1 == strRcvMsg.IndexOf("m"))
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);
                 else
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);
 
                 // 숫자에이외 제거
                 strRcvMsg = Regex.Replace(strRcvMsg, @"\D", "");
@@ -411,9 +417,9 @@ namespace CLTS
 
                 byte[] bytRcv = new byte[intReadSize];
                 bytRcv = Encoding.Default.GetBytes(strRcvBuf);          // 원본
+                intCopyCnt = bytRcv.Length;
 
-                // intCopyCnt is 0, so this branch always runs and sends an empty string and byte
-                // array.
+                // The whole buffered text is sent to the screen.
                 if (bytRcv.Length >= intCopyCnt)
                 {
                     string str = "";

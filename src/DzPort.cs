@@ -31,6 +31,7 @@ namespace CLTS
         private Thread m_Th = null;
         private bool m_isRunning = false;
         private bool m_Connecting = false;
+        private bool m_isStopped = false;
 
         private NetworkStream m_Stream = null;
         private String m_ServerIP = null;             // Init 시킨다.
@@ -39,7 +40,7 @@ namespace CLTS
         private string strRcvBuf = null;
         /// <summary>
         /// Size of each frame buffer in DzRecv. If more bytes than this arrive before the next STX,
-        /// the copy throws and the general catch ends reception.
+        /// the copy throws and the general catch reconnects.
         /// </summary>
         private int intRcvSize = 128;
 
@@ -70,6 +71,7 @@ namespace CLTS
 
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 m_Th = new Thread(new ThreadStart(SocketConn));
                 m_Th.IsBackground = true;
@@ -89,6 +91,7 @@ namespace CLTS
 
         public bool Stop()
         {
+            m_isStopped = true;
             if (socket != null)
                 socket.Close();   // 소켓이 널이면 다음 명령으로 진행되지 않고 바로 아래의 명령으로 간다.
             if (m_Stream != null)
@@ -105,27 +108,27 @@ namespace CLTS
 
             if (m_Th != null)
             {
-                // Only the connect thread is tracked; receive threads started in SocketConn are
-                // not aborted here.
+                // Only the connect thread is tracked; a receive thread ends on the closed socket
+                // and, with m_isStopped set, does not reconnect.
                 m_Th.Abort();
                 m_Th = null;
             }
 
-            // Stop does not clear m_isRunning, so this reports whether Start ran since the last
-            // SocketClose.
+            // Reports whether Start ran since the last SocketClose, and clears m_isRunning so
+            // Start can run again.
             if (!m_isRunning)
                 return false;
-            else
-                return true;
+            m_isRunning = false;
+            return true;
         } // 쓰레드 stop
 
         public bool SocketClose()
         {
-            // Any exception here, including a null socket, skips the flag reset and alarm below;
-            // true is returned either way.
+            // Any exception here skips the flag reset and alarm below; true is returned either
+            // way.
             try
             {
-                if (socket.Connected)
+                if (socket != null)
                     socket.Close();
 
                 if (m_Tcpc != null)
@@ -165,12 +168,15 @@ namespace CLTS
         public void SocketConn()
         {
             // Keeps a second connect loop from starting while one is already retrying.
-            if (m_Connecting) return;
-            m_Connecting = true;
+            lock (this)
+            {
+                if (m_Connecting) return;
+                m_Connecting = true;
+            }
 
             // Retries once a second with no attempt limit, so the calling thread stays here until
-            // the sensor accepts.
-            while (true)
+            // the sensor accepts or Stop is called.
+            while (!m_isStopped)
             {
                 try
                 {
@@ -199,6 +205,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + ex.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bDzStat = false;
+                    if (socket != null) socket.Close();
 
                     Thread.Sleep(1000);
                     continue;
@@ -221,9 +228,9 @@ namespace CLTS
             // can differ from the string length.
             sndByte.Initialize();
 
-            // While disconnected the message is dropped and false returned; nothing here tries to
-            // reconnect.
-            if (socket.Connected)
+            // While disconnected, or before Start has made a socket, the message is dropped and
+            // false returned; nothing here tries to reconnect.
+            if (socket != null && socket.Connected)
             {
                 sndByte = Encoding.Default.GetBytes(sndMsg);
                 try
@@ -237,11 +244,11 @@ namespace CLTS
                     log.LogErrorWrite(TASK, strLogMsg);
                     HmiSend(strLogMsg);
 
-                    // Reconnect runs on the sending thread, so HmiRecv's caller waits until the
-                    // sensor is reachable again.
+                    // Reconnect runs on its own thread, so HmiRecv's caller does not wait for the
+                    // sensor.
                     SocketClose();
                     Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                 }
             }
 
@@ -270,6 +277,8 @@ namespace CLTS
                     do
                     {
                         intReadSize = socket.Receive(rcvByte, 1, SocketFlags.None);   // DZ는 1byte씩 받아 와야 끝
+                        // 0 bytes means the sensor closed the link: reconnect as on a network error.
+                        if (intReadSize == 0) throw new SocketException((int)SocketError.ConnectionReset);
                         Buffer.BlockCopy(rcvByte, 0, socData, intStartPos, intReadSize);
                         if (2 == Convert.ToChar(socData[intStartPos])) break;
                         intStartPos += intReadSize;
@@ -287,15 +296,15 @@ namespace CLTS
                     // The log gets the raw hex text, before conversion and calibration.
                     LogSend(strRet);
 
-                    // Between the two writes intDZ holds the uncalibrated value. The lock only
-                    // excludes code that locks this same DzPort.
+                    // The reading is calibrated before intDZ is written, so no reader sees the
+                    // uncalibrated value.
                     lock (this)
                     {
                         // Example: "000004D3" is 1235. With dblDZcal 1.5 and intLaserZRevision 10
                         // the result is 1852 + 10 = 1862, since 1852.5 rounds to even. Hex of
                         // 80000000 or above comes out negative.
-                        Common.intDZ = Convert.ToInt32(strRet, 16);
-                        Common.intDZ = Convert.ToInt32(Convert.ToDouble(Common.intDZ) * Common.dblDZcal) + Common.intLaserZRevision;   // 값 보정
+                        int intRcvDZ = Convert.ToInt32(strRet, 16);
+                        Common.intDZ = Convert.ToInt32(Convert.ToDouble(intRcvDZ) * Common.dblDZcal) + Common.intLaserZRevision;   // 값 보정
                     }
                     // Reset only after a frame passes the ETX check.
                     Common.intDzRcvCnt = 0;
@@ -324,10 +333,13 @@ namespace CLTS
             }
             catch (Exception ex)
             {
-                // Other exceptions, such as a non-hex payload, are only logged. Reception stops
-                // with no reconnect and bDzStat is left unchanged.
+                // Other exceptions, such as a non-hex payload or an overlong frame, are logged and
+                // the link is closed and reconnected the same way.
                 strLogMsg = "Dz수신 Exception Message[" + ex.Message.ToString() + "] StackTrace[" + ex.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
+                SocketClose();
+                Thread.Sleep(CONSTRCVSIZE);
+                SocketConn();
             }
         }
 
@@ -349,9 +361,9 @@ namespace CLTS
 
                 // 숫자만 추출
                 if(strRcvMsg.IndexOf("m")==-1)
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);     
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), 12);     
                 else
-                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);     
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), 12);     
                  
                 // Keeps digits only, so "1.234" becomes "1234" and any sign or decimal point is
                 // lost.
@@ -369,6 +381,7 @@ namespace CLTS
                 strRcvBuf = strRcvBuf + strRcvMsg;
                 byte[] bytBuf = new byte[intReadSize];
                 bytBuf = Encoding.Default.GetBytes(strRcvBuf);
+                intBufLen = bytBuf.Length;
 
                 if (bytBuf.Length >= intBufLen)
                 {

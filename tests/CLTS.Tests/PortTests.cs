@@ -13,7 +13,8 @@ namespace CLTS.Tests
             TcpListener listener = Helper.Listen();
             Common.strLaserXDir = "+";
             Common.intLaserXRevision = 0;
-            new DxPort().Start("127.0.0.1", Helper.Port(listener));
+            var dx = new DxPort();
+            dx.Start("127.0.0.1", Helper.Port(listener));
             using (Socket gw = listener.AcceptSocket())
             {
                 Helper.Write(gw, "DX+00012.345 m\n");
@@ -23,8 +24,30 @@ namespace CLTS.Tests
                 Assert.Equal(12345, Common.intDX);
                 Helper.Write(gw, "DX+00005678.9\n");
                 Helper.Wait(() => Common.intDX == 56789);
+                Helper.Write(gw, new string('9', 200) + "\n");
+            }
+            // A line longer than the buffer is dropped with its link, which is made again.
+            using (Socket gw = Accept(listener))
+            {
+                Helper.Write(gw, "DX+00001.000 m\n");
+                Helper.Wait(() => Common.intDX == 1000);
+                dx.Stop();
+                Assert.False(Reconnects(listener));
             }
             listener.Stop();
+        }
+
+        static Socket Accept(TcpListener listener)
+        {
+            Helper.Wait(listener.Pending);
+            return listener.AcceptSocket();
+        }
+
+        // Whether the port connects again within the next 1.5 s.
+        static bool Reconnects(TcpListener listener)
+        {
+            Thread.Sleep(1500);
+            return listener.Pending();
         }
 
         [Fact]
@@ -34,11 +57,14 @@ namespace CLTS.Tests
             Common.strLaserYDir = "-";
             Common.intMaxDY = 30000;
             Common.intLaserYRevision = 10;
-            new DyPort().Start("127.0.0.1", Helper.Port(listener));
+            var dy = new DyPort();
+            dy.Start("127.0.0.1", Helper.Port(listener));
             using (Socket gw = listener.AcceptSocket())
             {
                 Helper.Write(gw, "DY+00001000.0\n");
                 Helper.Wait(() => Common.intDY == 30000 - 10000 + 10);
+                dy.Stop();
+                Assert.False(Reconnects(listener));
             }
             Common.strLaserYDir = "+";
             Common.intLaserYRevision = 0;
@@ -51,12 +77,33 @@ namespace CLTS.Tests
             TcpListener listener = Helper.Listen();
             Common.dblDZcal = 1.5;
             Common.intLaserZRevision = 10;
-            new DzPort().Start("127.0.0.1", Helper.Port(listener));
+            var dz = new DzPort();
+            EventTrans.OnTransHmiDz(new TransEventArgs { TransMsg = "before Start" });
+            dz.Start("127.0.0.1", Helper.Port(listener));
             using (Socket gw = listener.AcceptSocket())
             {
                 Helper.Write(gw, "\u0002DZ+00000000000000004D3\u0003\u0002");
                 Helper.Wait(() => Common.intDZ == 1862);
+                Helper.Write(gw, "DZ+000000000000000XYZW\u0003\u0002");
             }
+            // A reading that is not hex, and then the gateway closing the link: both connect again.
+            using (Socket gw = Accept(listener))
+            {
+                Helper.Write(gw, "\u0002DZ+00000000000000000C8\u0003\u0002");
+                Helper.Wait(() => Common.intDZ == 310);
+                gw.Shutdown(SocketShutdown.Send);
+                Assert.True(Reconnects(listener));
+            }
+            using (Socket gw = Accept(listener))
+            {
+                dz.Stop();
+                Assert.False(Reconnects(listener));
+            }
+            // Stopped while it still connects, the port starts again.
+            Assert.True(dz.Start("127.0.0.1", 1));
+            dz.Stop();
+            Assert.True(dz.Start("127.0.0.1", 1));
+            dz.Stop();
             Common.dblDZcal = 1.0;
             Common.intLaserZRevision = 0;
             listener.Stop();
