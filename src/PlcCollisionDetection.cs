@@ -32,6 +32,7 @@ namespace CLTS {
         private Thread m_Th = null;                         // 통신 Thread
         private bool m_isRunning = false;                   // 통신 여부
         private bool m_Connecting = false;                  // Connecting중 여부
+        private bool m_isStopped = false;                   // Stop 호출 여부
         private NetworkStream m_Stream = null;              // Socket Stream
         private string m_ServerIP = null;                   // 서버 IP Address
         private int m_ServerPort = 0;						// 서버 Port Number
@@ -81,6 +82,7 @@ namespace CLTS {
                 // 포트 정보를 저장
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 // 통신을 위한 Thread 생성
                 m_Th = new Thread(new ThreadStart(SocketConn));
@@ -107,8 +109,9 @@ namespace CLTS {
         public bool Stop()
         {
             // The stream is closed before the client, then the connect thread is aborted; a
-            // receive thread started by SocketConn is not tracked here and ends only when its read
-            // fails.
+            // receive thread started by SocketConn is not tracked here and ends when its read
+            // fails, without reconnecting since its stream is gone.
+            m_isStopped = true;
             if (m_Stream != null)
             {
                 m_Stream.Close();
@@ -127,10 +130,10 @@ namespace CLTS {
                 m_Th = null;
             }
 
-            // Returns whether Start had succeeded; m_isRunning is never cleared, so a later Start
-            // still returns false.
+            // Returns whether Start had succeeded, and clears m_isRunning so a later Start runs.
             if (!m_isRunning) return false;
-            else return true;
+            m_isRunning = false;
+            return true;
         }
 
         /// <summary>
@@ -179,14 +182,17 @@ namespace CLTS {
         /// <returns></returns>
         public void SocketConn()
         {
-            // Guards against overlapping reconnects from the send and receive paths; the flag is a
-            // plain field, so two threads can still pass the check together.
-            if (m_Connecting) return;
-            m_Connecting = true;
+            // Guards against overlapping reconnects from the send and receive paths; the check
+            // and set are one step under the lock.
+            lock (this)
+            {
+                if (m_Connecting) return;
+                m_Connecting = true;
+            }
 
-            // Retries once a second with no limit, so this call blocks its caller until a
-            // connection succeeds.
-            while (true)
+            // Retries once a second until a connection succeeds or Stop is called, blocking its
+            // caller.
+            while (!m_isStopped)
             {
                 try
                 {
@@ -215,6 +221,7 @@ namespace CLTS {
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bCDPlcStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -250,7 +257,8 @@ namespace CLTS {
 
             mSndBuff.Initialize();
 
-            if (m_Stream != null)
+            NetworkStream stream = m_Stream;
+            if (stream != null)
             {
                 // Encoding.Default is the system ANSI code page, so the byte count can differ from
                 // the string length for non-ASCII text.
@@ -258,7 +266,7 @@ namespace CLTS {
 
                 try
                 {
-                    m_Stream.Write(mSndBuff, 0, mSndBuff.Length);
+                    stream.Write(mSndBuff, 0, mSndBuff.Length);
                     
                     // Logging happens only after the write succeeded, so a failed send leaves no
                     // send entry, just the error.
@@ -274,12 +282,15 @@ namespace CLTS {
                     strLogMsg = "PLC CD 송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
 
-                    // A failed write tears down the link and reconnects on this thread, so a
-                    // command sender can be held inside SocketConn until the controller answers
-                    // again.
-                    SocketClose();
+                    // Only the first thread to see this link fail tears it down; the reconnect
+                    // runs on its own thread, so a command sender does not wait for the controller.
+                    lock (this)
+                    {
+                        if (stream != m_Stream) return false;
+                        SocketClose();
+                    }
                     Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                     return false;
                 }
 
@@ -300,15 +311,17 @@ namespace CLTS {
 
             string strRcvMsg;
             string strPre;
+            // The link this loop reads; once another thread closes or replaces it, the loop ends.
+            NetworkStream stream = m_Stream;
 
             try
             {
-                while (m_Stream != null)
+                while (stream != null && stream == m_Stream)
                 {
                     mRcvBuff = new byte[intRcvSize];
                     // Read returns whatever has arrived, up to intRcvSize bytes, so a frame can
                     // arrive split over several reads.
-                    ipRcvMsgLen = m_Stream.Read(mRcvBuff, 0, mRcvBuff.Length);
+                    ipRcvMsgLen = stream.Read(mRcvBuff, 0, mRcvBuff.Length);
 
                     // A zero-byte read means the peer closed the connection.
                     if (!(ipRcvMsgLen > 0))
@@ -319,7 +332,11 @@ namespace CLTS {
 
                         TcpRecvLog(ipRcvMsgLen, "".PadRight(7));
 
-                        SocketClose();
+                        lock (this)
+                        {
+                            if (stream != m_Stream) return;
+                            SocketClose();
+                        }
                         Thread.Sleep(CONSTRCVSIZE);
                         SocketConn();
                         // Returns so this loop ends; the reconnect starts a new receive thread.
@@ -358,7 +375,11 @@ namespace CLTS {
                 strLogMsg = "PLC CD 수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
 
@@ -368,7 +389,11 @@ namespace CLTS {
                 strLogMsg = "PLC CD 수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }
@@ -437,14 +462,13 @@ namespace CLTS {
                 {
                     string strRcvStr = "";
                     Byte[] bytData = new byte[iFrom2];
-                    // Takes exactly 24 characters from the header; anything after them is dropped
-                    // when the buffer is cleared below.
+                    // Takes exactly 24 characters from the header; anything after them is kept
+                    // below as the start of the next frame.
                     strRcvStr = Encoding.Default.GetString(mRcvBuff, ipPosStart, iFrom2);
 
-                    // The second argument is a length, so a frame that begins with HEADER1 keeps
-                    // its first 12 characters; a frame holding only HEADER2 makes IndexOf return
-                    // -1, Substring throw, and the catch drop the buffer.
-                    strRcvStr = strRcvStr.Substring(strRcvStr.IndexOf(HEADER1), strRcvStr.IndexOf(HEADER1) + 12);
+                    // The 12 characters from HEADER1 are kept; a frame holding only HEADER2 makes
+                    // IndexOf return -1, Substring throw, and the catch drop the buffer.
+                    strRcvStr = strRcvStr.Substring(strRcvStr.IndexOf(HEADER1), 12);
 
                     bytData = Encoding.Default.GetBytes(strRcvStr);
 
@@ -457,7 +481,7 @@ namespace CLTS {
 
                     HmiSend(strRcvStr, bytData);
 
-                    strRcvBuf = "";
+                    strRcvBuf = Encoding.Default.GetString(mRcvBuff, ipPosStart + iFrom2, mRcvBuff.Length - ipPosStart - iFrom2);
                     intRcvSize = 24;
                 }
                 else

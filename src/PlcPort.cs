@@ -33,6 +33,7 @@ namespace CLTS {
         private Thread m_Th = null;                         // 통신 Thread
         private bool m_isRunning = false;                   // 통신 여부
         private bool m_Connecting = false;                  // Connecting중 여부
+        private bool m_isStopped = false;                   // Stop 호출 여부
         private NetworkStream m_Stream = null;              // Socket Stream
         private string m_ServerIP = null;                   // 서버 IP Address
         private int m_ServerPort = 0;						// 서버 Port Number
@@ -81,6 +82,7 @@ namespace CLTS {
                 // 포트 정보를 저장
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 // 통신을 위한 Thread 생성
                 m_Th = new Thread(new ThreadStart(SocketConn));
@@ -105,7 +107,8 @@ namespace CLTS {
         public bool Stop()
         {
             // Closes stream and client, then aborts the connect thread; the receive thread ends
-            // when its read fails.
+            // when its read fails, and with the stream gone it does not reconnect.
+            m_isStopped = true;
             if (m_Stream != null)
             {
                 m_Stream.Close();
@@ -124,9 +127,10 @@ namespace CLTS {
                 m_Th = null;
             }
 
-            // Returns whether Start had succeeded; m_isRunning is never reset.
+            // Returns whether Start had succeeded, and resets m_isRunning so Start can run again.
             if (!m_isRunning) return false;
-            else return true;
+            m_isRunning = false;
+            return true;
         }
 
         /// <summary>
@@ -174,13 +178,15 @@ namespace CLTS {
         /// <returns></returns>
         public void SocketConn()
         {
-            // Stops nested or parallel reconnects; the check and set are not atomic across
-            // threads.
-            if (m_Connecting) return;
-            m_Connecting = true;
+            // Stops nested or parallel reconnects; the check and set are one step under the lock.
+            lock (this)
+            {
+                if (m_Connecting) return;
+                m_Connecting = true;
+            }
 
-            // Retries once a second without limit, blocking the caller until connected.
-            while (true)
+            // Retries once a second until connected or stopped, blocking the caller.
+            while (!m_isStopped)
             {
                 try
                 {
@@ -206,6 +212,7 @@ namespace CLTS {
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bSbPlcStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -241,13 +248,14 @@ namespace CLTS {
 
             mSndBuff.Initialize();
 
-            if (m_Stream != null)
+            NetworkStream stream = m_Stream;
+            if (stream != null)
             {
                 mSndBuff = Encoding.Default.GetBytes(sndMsg);
 
                 try
                 {
-                    m_Stream.Write(mSndBuff, 0, mSndBuff.Length);
+                    stream.Write(mSndBuff, 0, mSndBuff.Length);
                     
                     strPre = PlcSendLog(mSndBuff.Length, sndMsg);
 
@@ -263,11 +271,15 @@ namespace CLTS {
                     strLogMsg = "PLC송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
 
-                    // A failed write reconnects on the sending thread, which may wait there until
-                    // the controller returns.
-                    SocketClose();
+                    // Only the first thread to see this link fail closes it; the reconnect runs on
+                    // its own thread, so the sender does not wait for the controller.
+                    lock (this)
+                    {
+                        if (stream != m_Stream) return false;
+                        SocketClose();
+                    }
                     Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                     return false;
                 }
 
@@ -288,14 +300,16 @@ namespace CLTS {
 
             string strRcvMsg;
             string strPre;
+            // The link this loop reads; once another thread closes or replaces it, the loop ends.
+            NetworkStream stream = m_Stream;
             
             try
             {
-                while (m_Stream != null)
+                while (stream != null && stream == m_Stream)
                 {
                     mRcvBuff = new byte[intRcvSize];
                     // One read may hold part of a frame or more than one frame.
-                    ipRcvMsgLen = m_Stream.Read(mRcvBuff, 0, mRcvBuff.Length);
+                    ipRcvMsgLen = stream.Read(mRcvBuff, 0, mRcvBuff.Length);
 
                     // Zero bytes means the peer closed the socket.
                     if (! (ipRcvMsgLen > 0))
@@ -306,7 +320,11 @@ namespace CLTS {
 
                         TcpRecvLog(ipRcvMsgLen, "".PadRight(7));
                         
-                        SocketClose();
+                        lock (this)
+                        {
+                            if (stream != m_Stream) return;
+                            SocketClose();
+                        }
                         Thread.Sleep(CONSTRCVSIZE);
                         SocketConn();
                         return;
@@ -342,7 +360,11 @@ namespace CLTS {
                 strLogMsg = "PLC수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
 
@@ -352,7 +374,11 @@ namespace CLTS {
                 strLogMsg = "PLC수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }
@@ -406,13 +432,13 @@ namespace CLTS {
                     return;
                 }
 
-                // Fewer than 30 bytes after the header clears the buffer, so a fragment this short
-                // is lost rather than kept for the next read.
+                // Fewer than 30 bytes after the header are kept from the header on, and the next
+                // read asks for the rest of the 36-byte frame.
                 iFrom1 = (mRcvBuff.Length - ipPosStart);
                 if (iFrom1 < 30)
                 {
-                    strRcvBuf = "";
-                    intRcvSize = 30;
+                    strRcvBuf = strRcvBuf.Substring(ipPosStart);
+                    intRcvSize = 36 - iFrom1;
                     return;
                 }
 
@@ -420,7 +446,7 @@ namespace CLTS {
                 // the shortfall, e.g. 32 buffered gives 36 - 32 = 4.
                 iFrom2 = 36;
 
-                if (mRcvBuff.Length >= iFrom2)
+                if (iFrom1 >= iFrom2)
                 {
                     string strRcvStr = "";
                     Byte[] bytData = new byte[iFrom2];
@@ -443,10 +469,7 @@ namespace CLTS {
                     // Bytes after the frame are kept as the start of the next one.
                     if(mRcvBuff.Length > iFrom2)
                     {
-                        // The third argument is a count equal to the whole buffer length, which
-                        // overruns once a start offset is added; the exception goes to the catch,
-                        // and the buffer is dropped.
-                        strRcvBuf = Encoding.Default.GetString(mRcvBuff, ipPosStart + iFrom2, mRcvBuff.Length);
+                        strRcvBuf = Encoding.Default.GetString(mRcvBuff, ipPosStart + iFrom2, mRcvBuff.Length - ipPosStart - iFrom2);
                         intRcvSize = mRcvBuff.Length - ipPosStart - iFrom2;
                     }
                     else
@@ -457,9 +480,9 @@ namespace CLTS {
                 }
                 else
                 {
-                    // Reached only when the head is at offset 0 with 30 to 35 bytes; asks for
-                    // exactly the missing count, e.g. 30 buffered gives 6.
-                    intRcvSize = iFrom2 - mRcvBuff.Length;
+                    // Reached with 30 to 35 bytes from the head; asks for exactly the missing
+                    // count, e.g. 30 buffered gives 6.
+                    intRcvSize = iFrom2 - iFrom1;
                 }
             }
             catch (Exception e)

@@ -85,6 +85,19 @@ namespace CLTS.Tests
             return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
+        public static Socket Accept(TcpListener listener)
+        {
+            Wait(listener.Pending);
+            return listener.AcceptSocket();
+        }
+
+        // Whether the port connects again within the next 1.5 s.
+        public static bool Reconnects(TcpListener listener)
+        {
+            Thread.Sleep(1500);
+            return listener.Pending();
+        }
+
         public static void Write(Socket socket, string text)
         {
             socket.Send(Encoding.Default.GetBytes(text));

@@ -27,27 +27,14 @@ namespace CLTS.Tests
                 Helper.Write(gw, new string('9', 200) + "\n");
             }
             // A line longer than the buffer is dropped with its link, which is made again.
-            using (Socket gw = Accept(listener))
+            using (Socket gw = Helper.Accept(listener))
             {
                 Helper.Write(gw, "DX+00001.000 m\n");
                 Helper.Wait(() => Common.intDX == 1000);
                 dx.Stop();
-                Assert.False(Reconnects(listener));
+                Assert.False(Helper.Reconnects(listener));
             }
             listener.Stop();
-        }
-
-        static Socket Accept(TcpListener listener)
-        {
-            Helper.Wait(listener.Pending);
-            return listener.AcceptSocket();
-        }
-
-        // Whether the port connects again within the next 1.5 s.
-        static bool Reconnects(TcpListener listener)
-        {
-            Thread.Sleep(1500);
-            return listener.Pending();
         }
 
         [Fact]
@@ -64,7 +51,7 @@ namespace CLTS.Tests
                 Helper.Write(gw, "DY+00001000.0\n");
                 Helper.Wait(() => Common.intDY == 30000 - 10000 + 10);
                 dy.Stop();
-                Assert.False(Reconnects(listener));
+                Assert.False(Helper.Reconnects(listener));
             }
             Common.strLaserYDir = "+";
             Common.intLaserYRevision = 0;
@@ -87,17 +74,17 @@ namespace CLTS.Tests
                 Helper.Write(gw, "DZ+000000000000000XYZW\u0003\u0002");
             }
             // A reading that is not hex, and then the gateway closing the link: both connect again.
-            using (Socket gw = Accept(listener))
+            using (Socket gw = Helper.Accept(listener))
             {
                 Helper.Write(gw, "\u0002DZ+00000000000000000C8\u0003\u0002");
                 Helper.Wait(() => Common.intDZ == 310);
                 gw.Shutdown(SocketShutdown.Send);
-                Assert.True(Reconnects(listener));
+                Assert.True(Helper.Reconnects(listener));
             }
-            using (Socket gw = Accept(listener))
+            using (Socket gw = Helper.Accept(listener))
             {
                 dz.Stop();
-                Assert.False(Reconnects(listener));
+                Assert.False(Helper.Reconnects(listener));
             }
             // Stopped while it still connects, the port starts again.
             Assert.True(dz.Start("127.0.0.1", 1));
