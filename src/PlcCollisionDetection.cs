@@ -110,8 +110,10 @@ namespace CLTS {
         {
             // The stream is closed before the client, then the connect thread is aborted; a
             // receive thread started by SocketConn is not tracked here and ends when its read
-            // fails, without reconnecting since its stream is gone.
+            // fails, without closing or reconnecting since its stream is gone, so the status is
+            // cleared here.
             m_isStopped = true;
+            Common.bCDPlcStat = false;
             if (m_Stream != null)
             {
                 m_Stream.Close();

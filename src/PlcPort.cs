@@ -107,8 +107,10 @@ namespace CLTS {
         public bool Stop()
         {
             // Closes stream and client, then aborts the connect thread; the receive thread ends
-            // when its read fails, and with the stream gone it does not reconnect.
+            // when its read fails, and with the stream gone it neither closes nor reconnects, so
+            // the status is cleared here.
             m_isStopped = true;
+            Common.bSbPlcStat = false;
             if (m_Stream != null)
             {
                 m_Stream.Close();

@@ -28,6 +28,7 @@ namespace CLTS {
         private Thread m_Th = null;                         // 통신 Thread
         private bool m_isRunning = false;                   // 통신 여부
         private bool m_Connecting = false;                  // Connecting중 여부
+        private bool m_isStopped = false;                   // Stop 호출 여부
         private NetworkStream m_Stream = null;              // Socket Stream
         private string m_ServerIP = null;                   // 서버 IP Address
         private int m_ServerPort = 0;						// 서버 Port Number
@@ -59,6 +60,7 @@ namespace CLTS {
 
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
+                m_isStopped = false;
 
                 m_Th = new Thread(new ThreadStart(SocketConn));
                 m_Th.IsBackground = true;
@@ -80,6 +82,8 @@ namespace CLTS {
         /// </summary>
         public bool Stop()
         {
+            m_isStopped = true;
+            Common.bTcpStat = false;
             if (m_Stream != null)
             {
                 m_Stream.Close();
@@ -99,7 +103,8 @@ namespace CLTS {
             }
 
             if (!m_isRunning) return false;
-            else return true;
+            m_isRunning = false;
+            return true;
         }
 
         /// <summary>
@@ -143,10 +148,13 @@ namespace CLTS {
         /// </summary>
         public void SocketConn()
         {
-            if (m_Connecting) return;
-            m_Connecting = true;
+            lock (this)
+            {
+                if (m_Connecting) return;
+                m_Connecting = true;
+            }
 
-            while (true)
+            while (!m_isStopped)
             {
                 try
                 {
@@ -171,6 +179,7 @@ namespace CLTS {
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bTcpStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -194,13 +203,14 @@ namespace CLTS {
             if (!Common.bTcpStat)
                 return false;
 
-            if (m_Stream != null)
+            NetworkStream stream = m_Stream;
+            if (stream != null)
             {
                 mSndBuff = Encoding.Default.GetBytes(STX + sndMsg + ETX);
 
                 try
                 {
-                    m_Stream.Write(mSndBuff, 0, mSndBuff.Length);
+                    stream.Write(mSndBuff, 0, mSndBuff.Length);
 
                     strLogMsg = "송신 SIZE[" + mSndBuff.Length.ToString().PadLeft(3) + "] [" + sndMsg + "]";
                     log.LogTcpIFWrite(TASK, strLogMsg);
@@ -212,9 +222,13 @@ namespace CLTS {
                     strLogMsg = "TCP송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
 
-                    SocketClose();
+                    lock (this)
+                    {
+                        if (stream != m_Stream) return false;
+                        SocketClose();
+                    }
                     Thread.Sleep(CONSTRCVSIZE);
-                    SocketConn();
+                    new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                     return false;
                 }
 
@@ -233,19 +247,24 @@ namespace CLTS {
             char[] chrRcv = new char[intRcvSize];
             Decoder decoder = Encoding.Default.GetDecoder();
             Int32 ipRcvMsgLen = 0;
+            NetworkStream stream = m_Stream;
 
             try
             {
-                while (m_Stream != null)
+                while (stream != null && stream == m_Stream)
                 {
-                    ipRcvMsgLen = m_Stream.Read(mRcvBuff, 0, mRcvBuff.Length);
+                    ipRcvMsgLen = stream.Read(mRcvBuff, 0, mRcvBuff.Length);
 
                     if (!(ipRcvMsgLen > 0))
                     {   // Close되었을 경우.
                         strLogMsg = "BYTE[" + ipRcvMsgLen + "]";
                         log.LogTcpIFWrite(TASK, strLogMsg);
 
-                        SocketClose();
+                        lock (this)
+                        {
+                            if (stream != m_Stream) return;
+                            SocketClose();
+                        }
                         Thread.Sleep(CONSTRCVSIZE);
                         SocketConn();
                         return;
@@ -260,7 +279,11 @@ namespace CLTS {
                 strLogMsg = "TCP수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }
@@ -269,7 +292,11 @@ namespace CLTS {
                 strLogMsg = "TCP수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
 
-                SocketClose();
+                lock (this)
+                {
+                    if (stream != m_Stream) return;
+                    SocketClose();
+                }
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }

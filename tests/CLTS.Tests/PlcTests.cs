@@ -29,6 +29,7 @@ namespace CLTS.Tests
                 Helper.Wait(() => Common.strTongMode == "M");
 
                 sb.Stop();
+                Assert.False(Common.bSbPlcStat);
                 Assert.False(Helper.Reconnects(listener));
                 Assert.True(sb.Start("127.0.0.1", Helper.Port(listener)));
                 Helper.Accept(listener).Close();
@@ -60,6 +61,7 @@ namespace CLTS.Tests
                 Helper.Wait(() => Common.strPlcCD0 == "1");
 
                 cd.Stop();
+                Assert.False(Common.bCDPlcStat);
                 Assert.False(Helper.Reconnects(listener));
                 Assert.True(cd.Start("127.0.0.1", Helper.Port(listener)));
                 Helper.Accept(listener).Close();

@@ -8,8 +8,6 @@ namespace CLTS.Tests
     // J5, J6: the yard server link and its telegrams on the screen.
     public class ServerTests
     {
-        static Socket held;
-
         static void Recv(string file)
         {
             EventTrans.OnTransTcpHmi(new TransEventArgs { TransMsg = Helper.ServerFrame(file) });
@@ -39,9 +37,12 @@ namespace CLTS.Tests
             Helper.Wait(() => got.Count > 0);
             Assert.Equal(new[] { alarm }, got);
             EventTrans.transTcpHmi -= h;
-            // The link stays up: a closed one would leave the port reconnecting and clearing
-            // Common.bTcpStat under the later tests.
-            held = l2;
+
+            tcp.Stop();
+            Assert.False(Common.bTcpStat);
+            Assert.False(Helper.Reconnects(listener));
+            l2.Close();
+            listener.Stop();
         }
 
         [Fact]
