@@ -175,6 +175,19 @@ namespace CLTS {
         }
 
         /// <summary>
+        /// stream이 아직 현재 연결일 때만 Socket Close: 먼저 끊김을 본 Thread 하나만 닫고 재접속한다.
+        /// </summary>
+        private bool SocketClose(NetworkStream stream)
+        {
+            lock (this)
+            {
+                if (stream != m_Stream) return false;
+                SocketClose();
+                return true;
+            }
+        }
+
+        /// <summary>
         /// 지정된 IP Address, Port Number에 대해 접속 처리
         /// </summary>
         /// <returns></returns>
@@ -275,11 +288,7 @@ namespace CLTS {
 
                     // Only the first thread to see this link fail closes it; the reconnect runs on
                     // its own thread, so the sender does not wait for the controller.
-                    lock (this)
-                    {
-                        if (stream != m_Stream) return false;
-                        SocketClose();
-                    }
+                    if (!SocketClose(stream)) return false;
                     Thread.Sleep(CONSTRCVSIZE);
                     new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                     return false;
@@ -322,11 +331,7 @@ namespace CLTS {
 
                         TcpRecvLog(ipRcvMsgLen, "".PadRight(7));
                         
-                        lock (this)
-                        {
-                            if (stream != m_Stream) return;
-                            SocketClose();
-                        }
+                        if (!SocketClose(stream)) return;
                         Thread.Sleep(CONSTRCVSIZE);
                         SocketConn();
                         return;
@@ -362,11 +367,7 @@ namespace CLTS {
                 strLogMsg = "PLC수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                lock (this)
-                {
-                    if (stream != m_Stream) return;
-                    SocketClose();
-                }
+                if (!SocketClose(stream)) return;
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
 
@@ -376,11 +377,7 @@ namespace CLTS {
                 strLogMsg = "PLC수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 
-                lock (this)
-                {
-                    if (stream != m_Stream) return;
-                    SocketClose();
-                }
+                if (!SocketClose(stream)) return;
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }

@@ -144,6 +144,19 @@ namespace CLTS {
         }
 
         /// <summary>
+        /// stream이 아직 현재 연결일 때만 Socket Close: 먼저 끊김을 본 Thread 하나만 닫고 재접속한다.
+        /// </summary>
+        private bool SocketClose(NetworkStream stream)
+        {
+            lock (this)
+            {
+                if (stream != m_Stream) return false;
+                SocketClose();
+                return true;
+            }
+        }
+
+        /// <summary>
         /// 지정된 IP Address, Port Number에 대해 접속 처리
         /// </summary>
         public void SocketConn()
@@ -222,11 +235,7 @@ namespace CLTS {
                     strLogMsg = "TCP송신 Exception Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
 
-                    lock (this)
-                    {
-                        if (stream != m_Stream) return false;
-                        SocketClose();
-                    }
+                    if (!SocketClose(stream)) return false;
                     Thread.Sleep(CONSTRCVSIZE);
                     new Thread(new ThreadStart(SocketConn)) { IsBackground = true }.Start();
                     return false;
@@ -260,11 +269,7 @@ namespace CLTS {
                         strLogMsg = "BYTE[" + ipRcvMsgLen + "]";
                         log.LogTcpIFWrite(TASK, strLogMsg);
 
-                        lock (this)
-                        {
-                            if (stream != m_Stream) return;
-                            SocketClose();
-                        }
+                        if (!SocketClose(stream)) return;
                         Thread.Sleep(CONSTRCVSIZE);
                         SocketConn();
                         return;
@@ -279,11 +284,7 @@ namespace CLTS {
                 strLogMsg = "TCP수신 SocketException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
 
-                lock (this)
-                {
-                    if (stream != m_Stream) return;
-                    SocketClose();
-                }
+                if (!SocketClose(stream)) return;
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }
@@ -292,11 +293,7 @@ namespace CLTS {
                 strLogMsg = "TCP수신 IOException Message[" + e.Message.ToString() + "] StackTrace[" + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
 
-                lock (this)
-                {
-                    if (stream != m_Stream) return;
-                    SocketClose();
-                }
+                if (!SocketClose(stream)) return;
                 Thread.Sleep(CONSTRCVSIZE);
                 SocketConn();
             }
