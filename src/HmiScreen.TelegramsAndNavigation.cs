@@ -336,7 +336,7 @@ namespace CLTS
             lblJisi[9] = null;
             lblJisi[10] = null;
             lblJisi[11] = null;
-            lblJisi[CONSTKEYCNT] = null;
+            lblJisi[12] = null;
             lblJisi[13] = lbl_CARJOB_INFO_NUM;
             lblJisi[14] = lbl_CARJOB_JISI_DATA;
             lblJisi[15] = lbl_CARJOB_INFO_TERM;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J1, J2: start-up settings from the plant DB (stubs/plant.sh) and the ports Load starts.
+    // Start-up settings from the plant DB (stubs/plant.sh) and the ports Load starts.
     public class InitInfoTests
     {
         [Fact]

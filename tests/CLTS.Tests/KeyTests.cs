@@ -4,7 +4,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J7: the operator keys' telegrams and refusals, through KeyEdit as Key_Click calls it.
+    // The operator keys' telegrams and refusals, through KeyEdit as Key_Click calls it.
     public class KeyTests
     {
         static string LocalMsg(HmiScreen s) { return Helper.Find(s, "Local_Msg").Text; }

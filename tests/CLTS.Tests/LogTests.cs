@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J11: event/alarm lines for the screen and the daily log files.
+    // Event/alarm lines for the screen and the daily log files.
     public class LogTests
     {
         [Fact]

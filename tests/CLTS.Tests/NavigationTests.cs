@@ -4,7 +4,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J3, J4, J8: the display timer's navigation (NivigatorDisp, WorkBeep) and the crosshair.
+    // The display timer's navigation (NivigatorDisp, WorkBeep) and the crosshair.
     public class NavigationTests
     {
         static void Job(string file)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J9, J10: the PLC links' frames reach the screen's state.
+    // The PLC links' frames reach the screen's state.
     public class PlcTests
     {
         [Fact]

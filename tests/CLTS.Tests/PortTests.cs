@@ -4,7 +4,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J3, J4: the laser ports turn frames from the gateway into Common.intDX/intDY/intDZ.
+    // The laser ports turn frames from the gateway into Common.intDX/intDY/intDZ.
     public class PortTests
     {
         [Fact]

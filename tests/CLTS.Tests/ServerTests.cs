@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CLTS.Tests
 {
-    // J5, J6: the yard server link and its telegrams on the screen.
+    // The yard server link and its telegrams on the screen.
     public class ServerTests
     {
         static void Recv(string file)
