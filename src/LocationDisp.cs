@@ -68,7 +68,7 @@ namespace CLTS
             if (!Common.m_bApproach)
                 intXPoint = GetXLocation(Common.strCabinDir, this.intScreenXMax, intCurX, Common.intMaxDX);
             else
-                intXPoint = GetXLocation(Common.strCabinDir, this.intScreenXMax, 10000 / this.intScreenXMax, 20000 / this.intScreenXMax);
+                intXPoint = GetXLocation(Common.strCabinDir, this.intScreenXMax, 10000, 20000);
 
             this.lblTarget.BackColor = color;
             this.lblTarget.Text = strText;

@@ -104,6 +104,9 @@ namespace CLTS.Tests
             Common.m_bApproach = true;
             crane.CraneMove(6000, 1500, true);
             Assert.Equal(180, panel.Controls["lblCrVer"].Left);
+            // In approach mode the target, gap 0, sits in the middle of the zoomed scale.
+            new LocationDisp(panel, images).PickDisp(12000, 1500, true, 1);
+            Assert.Equal(390, panel.Controls["lblTarget"].Left);
         }
     }
 }
