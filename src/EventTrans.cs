@@ -20,12 +20,9 @@ namespace CLTS
             // The null check means raising the event with no subscribers does nothing; handlers
             // run on the caller's thread, so screen handlers called from a communication thread
             // must marshal to the UI thread themselves.
-            if (transTcpHmi != null)
-            {
-                // A handler that throws stops the rest of the invocation list and passes the
-                // exception to whoever raised the event.
-                transTcpHmi?.Invoke(args);
-            }
+            // A handler that throws stops the rest of the invocation list and passes the
+            // exception to whoever raised the event.
+            transTcpHmi?.Invoke(args);
         }
         /// <summary>
         /// Each pair of events carries one direction only, here from the screen to the TCP side;
@@ -51,10 +48,7 @@ namespace CLTS
         /// <param name="args"></param>
         public static void OnTransPlcHmi(TransEventArgs args)
         {
-            if (transPlcHmi != null)
-            {
-                transPlcHmi?.Invoke(args);
-            }
+            transPlcHmi?.Invoke(args);
         }
 
         public static event TransEventHandler transHmiPlc;
@@ -77,10 +71,7 @@ namespace CLTS
         /// <param name="args"></param>
         public static void OnTransPlcCDHmi(TransEventArgs args)
         {
-            if (transPlcCDHmi != null)
-            {
-                transPlcCDHmi?.Invoke(args);
-            }
+            transPlcCDHmi?.Invoke(args);
         }
 
         public static event TransEventHandler transHmiPlcCD;
