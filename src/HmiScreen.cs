@@ -223,8 +223,8 @@ namespace CLTS
         // 공용 로직
         ImpactCrane iCr1 = new ImpactCrane();
         /// <summary>
-        /// Field initializers run before the constructor body, so both ImpactCrane instances and
-        /// the two display objects below already exist when the constructor runs.
+        /// Field initializers run before the constructor body, so both ImpactCrane instances
+        /// already exist when it runs; it makes the two display objects below on pnlCrane.
         /// </summary>
         ImpactCrane iCr2 = new ImpactCrane();
 
